@@ -1,0 +1,13 @@
+using System;
+
+namespace Zalvotia.Ics.SolsaVo.Records.Dtos
+{
+    public class DgzOrderInfoKey
+    {
+        /// <summary>
+        /// Single Int64 key used to address one order.
+        /// </summary>
+        public System.Int64 OrderID { get; set; }
+
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Zalvotia.Ics.SolsaVo.Records.Dtos
+{
+    public class DgzPilePipeKey
+    {
+        /// <summary>
+        /// Single Int64 key used to address one pile pipe.
+        /// </summary>
+        public System.Int64 PilePipeID { get; set; }
+
+    }
+}
