@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.SolsaVo.Localization
+{
+    public class SolsaVoResource
+    {
+
+    }
+}
