@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
 using Volo.Abp;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Modularity;
@@ -34,16 +35,25 @@ namespace Zalvotia.Ics.SolsaVo
                 .GetRequiredService<IPermissionDefinitionManager>()
                 .GetGroupsAsync();
 
+            var localizerFactory = application.ServiceProvider.GetRequiredService<IStringLocalizerFactory>();
+
             var group = Assert.Single(groups);
             Assert.Equal("SolsaVo", group.Name);
+            Assert.Equal("SolsaVo", group.DisplayName.Localize(localizerFactory).Value);
             Assert.Equal(
                 new[] { "SolsaVo.DgzPilePipe", "SolsaVo.DgzOrderInfo", "SolsaVo.DgzOrderDetail" },
                 group.Permissions.Select(permission => permission.Name));
+            Assert.Equal(
+                new[] { "dgz管件信息", "订单数据", "订单明细数据" },
+                group.Permissions.Select(permission => permission.DisplayName.Localize(localizerFactory).Value));
             foreach (var permission in group.Permissions)
             {
                 Assert.Equal(
                     new[] { ".Create", ".Update", ".Delete" }.Select(action => permission.Name + action),
                     permission.Children.Select(child => child.Name));
+                Assert.Equal(
+                    new[] { "新增", "编辑", "删除" },
+                    permission.Children.Select(child => child.DisplayName.Localize(localizerFactory).Value));
             }
         }
 
