@@ -32,7 +32,7 @@ namespace Volo.Abp.Localization
     {
         public LocalizationResource Add<TResource>(string defaultCultureName)
         {
-            var resource = new LocalizationResource(typeof(TResource), defaultCultureName);
+            var resource = new LocalizationResource(defaultCultureName);
             Add(typeof(TResource), resource);
             return resource;
         }
@@ -40,15 +40,12 @@ namespace Volo.Abp.Localization
 
     public class LocalizationResource
     {
-        public Type ResourceType { get; }
-
         public string DefaultCultureName { get; }
 
         public List<string> VirtualJsonPaths { get; } = new List<string>();
 
-        public LocalizationResource(Type resourceType, string defaultCultureName)
+        public LocalizationResource(string defaultCultureName)
         {
-            ResourceType = resourceType;
             DefaultCultureName = defaultCultureName;
         }
 
