@@ -1,5 +1,6 @@
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Localization;
+using Zalvotia.Ics.SolsaVo.Localization;
 
 namespace Zalvotia.Ics.SolsaVo.Permissions
 {
@@ -81,7 +82,7 @@ namespace Zalvotia.Ics.SolsaVo.Permissions
         /// </summary>
         private static LocalizableString L(string name)
         {
-            return LocalizableString.Create<global::Zalvotia.Ics.SolsaVo.Localization.SolsaVoResource>(name);
+            return LocalizableString.Create<SolsaVoResource>(name);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Zalvotia.Ics.SolsaVo.Records.Dtos
         /// <summary>
         /// Wraps the single Int64 key so a detail can be addressed as one object.
         /// </summary>
-        public System.Int64 DetailID { get; set; }
+        public Int64 DetailID { get; set; }
 
     }
 }

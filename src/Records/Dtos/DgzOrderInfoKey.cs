@@ -7,7 +7,7 @@ namespace Zalvotia.Ics.SolsaVo.Records.Dtos
         /// <summary>
         /// Single Int64 key used to address one order.
         /// </summary>
-        public System.Int64 OrderID { get; set; }
+        public Int64 OrderID { get; set; }
 
     }
 }

@@ -7,7 +7,7 @@ namespace Zalvotia.Ics.SolsaVo.Records.Dtos
         /// <summary>
         /// Single Int64 key used to address one pile pipe.
         /// </summary>
-        public System.Int64 PilePipeID { get; set; }
+        public Int64 PilePipeID { get; set; }
 
     }
 }
