@@ -63,7 +63,7 @@ namespace Zalvotia.Ics.SolsaVo.Permissions
                 SolsaVoPermissions.DgzOrderDetail.Default,
                 L("Permission:DgzOrderDetail")
             );
-            // Order detail lines use the same four-level structure.
+            // Order detail lines follow the same view-then-child pattern.
             dgzOrderDetailDefine.AddChild(
                 SolsaVoPermissions.DgzOrderDetail.Create,
                 L("Permission:Create")
