@@ -20,17 +20,11 @@ namespace Zalvotia.Ics.SolsaVo
 
     public class SolsaVoApplicationContractsTests
     {
-        private static async Task<IAbpApplicationWithInternalServiceProvider> StartAsync()
-        {
-            var application = await AbpApplicationFactory.CreateAsync<SolsaVoTestModule>();
-            await application.InitializeAsync();
-            return application;
-        }
-
         [Fact]
         public async Task Defines_the_permission_tree_at_start()
         {
-            using var application = await StartAsync();
+            using var application = await AbpApplicationFactory.CreateAsync<SolsaVoTestModule>();
+            await application.InitializeAsync();
             var groups = await application.ServiceProvider
                 .GetRequiredService<IPermissionDefinitionManager>()
                 .GetGroupsAsync();
@@ -58,10 +52,8 @@ namespace Zalvotia.Ics.SolsaVo
         }
 
         [Fact]
-        public async Task GetAll_lists_every_permission_name()
+        public void GetAll_lists_every_permission_name()
         {
-            using var application = await StartAsync();
-
             var names = SolsaVoPermissions.GetAll();
 
             var expected = new[] { "DgzPilePipe", "DgzOrderInfo", "DgzOrderDetail" }
@@ -72,9 +64,8 @@ namespace Zalvotia.Ics.SolsaVo
         }
 
         [Fact]
-        public async Task Record_contracts_bind_from_a_json_body()
+        public void Record_contracts_bind_from_a_json_body()
         {
-            using var application = await StartAsync();
             var options = new JsonSerializerOptions(JsonSerializerDefaults.Web);
 
             var order = JsonSerializer.Deserialize<CreateDgzOrderInfoDto>(
